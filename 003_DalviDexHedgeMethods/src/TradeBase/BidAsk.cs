@@ -1,0 +1,11 @@
+namespace DalviDex.TradeBase
+{
+    /// <summary>
+    /// Сторона стакана
+    /// </summary>
+    public enum BidAsk
+    {
+        Bid,
+        Ask
+    }
+}
