@@ -172,4 +172,57 @@ namespace StClientLib
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public delegate void _IStClient_AddPortfolioEventHandler(int row, int nrows, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string portfolioName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string portfolioExch);
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public delegate void _IStClient_DisconnectedEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string reason);
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public delegate void _IStClient_AddTickEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string symbol, [System.Runtime.InteropServices.In()] System.DateTime datetime, [System.Runtime.InteropServices.In()] double price, [System.Runtime.InteropServices.In()] double volume, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string tradeno);
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public delegate void _IStClient_AddTradeEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string portfolio, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string symbol, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string orderid, [System.Runtime.InteropServices.In()] double price, [System.Runtime.InteropServices.In()] double amount, [System.Runtime.InteropServices.In()] System.DateTime datetime, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string tradeno);
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public delegate void _IStClient_UpdateOrderEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string portfolio, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string symbol, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("StClientLib.StOrder_State")] StOrder_State state, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("StClientLib.StOrder_Action")] StOrder_Action action, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("StClientLib.StOrder_Type")] StOrder_Type type, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("StClientLib.StOrder_Validity")] StOrder_Validity validity, [System.Runtime.InteropServices.In()] double price, [System.Runtime.InteropServices.In()] double amount, [System.Runtime.InteropServices.In()] double stop, [System.Runtime.InteropServices.In()] double filled, [System.Runtime.InteropServices.In()] System.DateTime datetime, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string orderid, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string orderno, [System.Runtime.InteropServices.In()] int status_mask);
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public delegate void _IStClient_UpdatePositionEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string portfolio, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string symbol, [System.Runtime.InteropServices.In()] double avprice, [System.Runtime.InteropServices.In()] double amount, [System.Runtime.InteropServices.In()] double planned);
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public delegate void _IStClient_AddSymbolEventHandler([System.Runtime.InteropServices.In()] int row, [System.Runtime.InteropServices.In()] int nrows, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string symbol, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string short_name, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string long_name, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string type, [System.Runtime.InteropServices.In()] int decimals, [System.Runtime.InteropServices.In()] int lot_size, [System.Runtime.InteropServices.In()] double punkt, [System.Runtime.InteropServices.In()] double step, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sec_ext_id, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sec_exch_name, [System.Runtime.InteropServices.In()] System.DateTime expiry_date, [System.Runtime.InteropServices.In()] double days_before_expiry);
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public delegate void _IStClient_OrderSucceededEventHandler([System.Runtime.InteropServices.In()] int cookie, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string system_order_id);
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public delegate void _IStClient_OrderFailedEventHandler([System.Runtime.InteropServices.In()] int cookie, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string system_order_id, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string reason);
+	/// <summary>
+	/// The runtime creates _IStClient_EventProvider over the component when a handler is added; the
+	/// provider implements these accessors as plain methods, one add/remove pair per _IStClient event.
+	/// </summary>
+	[System.Runtime.InteropServices.ComEventInterface(typeof(_IStClient), typeof(_IStClient_EventProvider))]
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public interface _IStClient_Event
+	{
+		void add_Connected(_IStClient_ConnectedEventHandler NewDelegate);
+		void remove_Connected(_IStClient_ConnectedEventHandler NewDelegate);
+		void add_Disconnected(_IStClient_DisconnectedEventHandler NewDelegate);
+		void remove_Disconnected(_IStClient_DisconnectedEventHandler NewDelegate);
+		void add_UpdateQuote(_IStClient_UpdateQuoteEventHandler NewDelegate);
+		void remove_UpdateQuote(_IStClient_UpdateQuoteEventHandler NewDelegate);
+		void add_UpdateBidAsk(_IStClient_UpdateBidAskEventHandler NewDelegate);
+		void remove_UpdateBidAsk(_IStClient_UpdateBidAskEventHandler NewDelegate);
+		void add_AddTick(_IStClient_AddTickEventHandler NewDelegate);
+		void remove_AddTick(_IStClient_AddTickEventHandler NewDelegate);
+		void add_AddBar(_IStClient_AddBarEventHandler NewDelegate);
+		void remove_AddBar(_IStClient_AddBarEventHandler NewDelegate);
+		void add_SetPortfolio(_IStClient_SetPortfolioEventHandler NewDelegate);
+		void remove_SetPortfolio(_IStClient_SetPortfolioEventHandler NewDelegate);
+		void add_AddTrade(_IStClient_AddTradeEventHandler NewDelegate);
+		void remove_AddTrade(_IStClient_AddTradeEventHandler NewDelegate);
+		void add_UpdateOrder(_IStClient_UpdateOrderEventHandler NewDelegate);
+		void remove_UpdateOrder(_IStClient_UpdateOrderEventHandler NewDelegate);
+		void add_UpdatePosition(_IStClient_UpdatePositionEventHandler NewDelegate);
+		void remove_UpdatePosition(_IStClient_UpdatePositionEventHandler NewDelegate);
+		void add_AddSymbol(_IStClient_AddSymbolEventHandler NewDelegate);
+		void remove_AddSymbol(_IStClient_AddSymbolEventHandler NewDelegate);
+		void add_OrderSucceeded(_IStClient_OrderSucceededEventHandler NewDelegate);
+		void remove_OrderSucceeded(_IStClient_OrderSucceededEventHandler NewDelegate);
+		void add_OrderFailed(_IStClient_OrderFailedEventHandler NewDelegate);
+		void remove_OrderFailed(_IStClient_OrderFailedEventHandler NewDelegate);
+		void add_AddPortfolio(_IStClient_AddPortfolioEventHandler NewDelegate);
+		void remove_AddPortfolio(_IStClient_AddPortfolioEventHandler NewDelegate);
+	}
 }
