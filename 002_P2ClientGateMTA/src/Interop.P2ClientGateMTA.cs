@@ -51,6 +51,13 @@ namespace P2ClientGateMTA
         CP2TableSet CreateP2TableSet();
     }
 
+    [Guid("1F5B9148-F21F-4980-A5D5-23CD5F9CA0A5")]
+    [CoClass(typeof(CP2ApplicationClass))]
+    [ComImport]
+    public interface CP2Application : IP2Application
+    {
+    }
+
     /// <summary>
     /// Callback interface for SendAsync, declared dispatch-only, so the native side reaches it by
     /// dispatch id rather than through a vtable; keep DispId(1) on DeliveryEvent or replies will
@@ -116,6 +123,12 @@ namespace P2ClientGateMTA
         long get_FieldAsLONGLONG([In, MarshalAs(UnmanagedType.BStr)] string Name);
     }
 
+    [Guid("A85BC7A3-9CE4-429E-A370-5875DEFEB3E9")]
+    [ComImport]
+    public interface CP2BLMessage : IP2BLMessage
+    {
+    }
+
     [Guid("0F3918B5-0FA6-4483-9261-EF64A019FA39")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
@@ -132,6 +145,12 @@ namespace P2ClientGateMTA
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         CP2BLMessage CreateMessageById([In] uint msgId);
+    }
+
+    [Guid("0F3918B5-0FA6-4483-9261-EF64A019FA39")]
+    [ComImport]
+    public interface CP2BLMessageFactory : IP2BLMessageFactory
+    {
     }
 
     [Guid("1E7F68E9-DCA1-44E6-91CB-8B8C17D5601B")]
@@ -175,6 +194,12 @@ namespace P2ClientGateMTA
         uint ProcessMessage3([In] uint pollTimeout);
     }
 
+    [Guid("1E7F68E9-DCA1-44E6-91CB-8B8C17D5601B")]
+    [ComImport]
+    public interface CP2Connection : IP2Connection, IP2ConnectionEvent_Event
+    {
+    }
+
     [Guid("4EF00151-3499-46D3-BC33-9A1763827D89")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
@@ -191,6 +216,19 @@ namespace P2ClientGateMTA
     /// </summary>
     [ComVisible(false)]
     public delegate void IP2ConnectionEvent_ConnectionStatusChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] CP2Connection conn, [In] TConnectionStatus newStatus);
+
+    /// <summary>
+    /// .NET side of IP2ConnectionEvent: the runtime creates the provider named here over the
+    /// connection when a handler is added.
+    /// </summary>
+    [ComEventInterface(typeof(IP2ConnectionEvent), typeof(IP2ConnectionEvent_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface IP2ConnectionEvent_Event
+    {
+        void add_ConnectionStatusChanged(IP2ConnectionEvent_ConnectionStatusChangedEventHandler handler);
+        void remove_ConnectionStatusChanged(IP2ConnectionEvent_ConnectionStatusChangedEventHandler handler);
+    }
 
     /// <summary>
     /// Hidden IUnknown-only interface whose members return raw native handles as IntPtr.
@@ -253,6 +291,12 @@ namespace P2ClientGateMTA
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(-4)]
         new IEnumerator GetEnumerator();
+    }
+
+    [Guid("48169C9B-8E7F-427C-836B-8BB168CA8042")]
+    [ComImport]
+    public interface CP2DataBuffer : IP2DataBuffer
+    {
     }
 
     /// <summary>
@@ -346,6 +390,35 @@ namespace P2ClientGateMTA
     [ComVisible(false)]
     public delegate void IP2DataStreamEvents_StreamStateChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] CP2DataStream stream, [In] TDataStreamState newState);
 
+    /// <summary>
+    /// .NET side of IP2DataStreamEvents, one add and one remove method per event, as the provider
+    /// named here implements them.
+    /// </summary>
+    [ComEventInterface(typeof(IP2DataStreamEvents), typeof(IP2DataStreamEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface IP2DataStreamEvents_Event
+    {
+        void add_StreamStateChanged(IP2DataStreamEvents_StreamStateChangedEventHandler handler);
+        void remove_StreamStateChanged(IP2DataStreamEvents_StreamStateChangedEventHandler handler);
+        void add_StreamDataInserted(IP2DataStreamEvents_StreamDataInsertedEventHandler handler);
+        void remove_StreamDataInserted(IP2DataStreamEvents_StreamDataInsertedEventHandler handler);
+        void add_StreamDataUpdated(IP2DataStreamEvents_StreamDataUpdatedEventHandler handler);
+        void remove_StreamDataUpdated(IP2DataStreamEvents_StreamDataUpdatedEventHandler handler);
+        void add_StreamDataDeleted(IP2DataStreamEvents_StreamDataDeletedEventHandler handler);
+        void remove_StreamDataDeleted(IP2DataStreamEvents_StreamDataDeletedEventHandler handler);
+        void add_StreamDatumDeleted(IP2DataStreamEvents_StreamDatumDeletedEventHandler handler);
+        void remove_StreamDatumDeleted(IP2DataStreamEvents_StreamDatumDeletedEventHandler handler);
+        void add_StreamDBWillBeDeleted(IP2DataStreamEvents_StreamDBWillBeDeletedEventHandler handler);
+        void remove_StreamDBWillBeDeleted(IP2DataStreamEvents_StreamDBWillBeDeletedEventHandler handler);
+        void add_StreamLifeNumChanged(IP2DataStreamEvents_StreamLifeNumChangedEventHandler handler);
+        void remove_StreamLifeNumChanged(IP2DataStreamEvents_StreamLifeNumChangedEventHandler handler);
+        void add_StreamDataBegin(IP2DataStreamEvents_StreamDataBeginEventHandler handler);
+        void remove_StreamDataBegin(IP2DataStreamEvents_StreamDataBeginEventHandler handler);
+        void add_StreamDataEnd(IP2DataStreamEvents_StreamDataEndEventHandler handler);
+        void remove_StreamDataEnd(IP2DataStreamEvents_StreamDataEndEventHandler handler);
+    }
+
     [Guid("C14F57CF-BEE6-4ADB-85D0-44A307AD9444")]
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
@@ -360,6 +433,12 @@ namespace P2ClientGateMTA
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(7)]
         void Close();
+    }
+
+    [Guid("C14F57CF-BEE6-4ADB-85D0-44A307AD9444")]
+    [ComImport]
+    public interface CP2DataStream : IP2DataStream, IP2DataStreamEvents_Event
+    {
     }
 
     [Guid("795E97AD-7B4D-4276-AE78-A7443FAC2754")]
@@ -381,5 +460,43 @@ namespace P2ClientGateMTA
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void PutMessage([In, MarshalAs(UnmanagedType.IDispatch)] object pMsg);
+    }
+
+    /// <summary>
+    /// A record of a stream table, as the stream events hand it over; nothing here calls its
+    /// members, so none are declared.
+    /// </summary>
+    [Guid("47213B25-194A-4A75-B76F-3022D783E1CA")]
+    [ComImport]
+    public interface CP2Record
+    {
+    }
+
+    /// <summary>
+    /// Made by IP2Application.CreateP2TableSet; nothing here calls its members, so none are
+    /// declared.
+    /// </summary>
+    [Guid("9546CFF6-045E-4B0E-BDAD-13E59348A4AA")]
+    [ComImport]
+    public interface CP2TableSet
+    {
+    }
+
+    /// <summary>
+    /// Status of a connection, as IP2ConnectionEvent.ConnectionStatusChanged reports it.
+    /// </summary>
+    public enum TConnectionStatus
+    {
+        Disconnected,
+        Connected
+    }
+
+    /// <summary>
+    /// State of a data stream, as IP2DataStreamEvents.StreamStateChanged reports it.
+    /// </summary>
+    public enum TDataStreamState
+    {
+        Closed,
+        Opened
     }
 }
