@@ -59,7 +59,7 @@ using System.Runtime.InteropServices.ComTypes;
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 
@@ -257,5 +257,151 @@ using System.Runtime.InteropServices.ComTypes;
         m_ReplEndDelegate = null;
         m_TableErrorDelegate = null;
     }
+    }
+
+    /// <summary>
+    /// Outgoing interface of SlotBox, with the IID that _ISlotBoxEvents_EventProvider.Init looks
+    /// up. Its sink helper implements no methods, so it declares none.
+    /// </summary>
+    [ComImport, Guid("65B8237F-F7B8-4BEB-BF3A-65F0953779CC")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    public interface _ISlotBoxEvents
+    {
+    }
+
+    /// <summary>
+    /// The .NET event side of _ISlotBoxEvents; it has no events.
+    /// </summary>
+    [ComEventInterface(typeof(_ISlotBoxEvents), typeof(_ISlotBoxEvents_EventProvider))]
+    public interface _ISlotBoxEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// Outgoing interface of SlotFace, with the IID that _ISlotFaceEvents_EventProvider.Init looks
+    /// up. The component calls its methods on every advised sink through IDispatch; the DispIds
+    /// number them from 1 in the order of the sink helper's methods.
+    /// </summary>
+    [ComImport, Guid("34E291F8-4872-4334-94A5-F88B04D6177B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    public interface _ISlotFaceEvents
+    {
+        [DispId(1)]
+        void Ping([In] int nWindowHandle, [In] int nMsg);
+        [DispId(2)]
+        void Opened([In] int nWindowHandle, [In] int nMsg);
+        [DispId(3)]
+        void Closed([In] int nWindowHandle, [In] int nMsg);
+        [DispId(4)]
+        void PropertyChanged([In] int nWindowHandle, [In] int nMsg, [In, MarshalAs(UnmanagedType.BStr)] string bstrProperty, [In, MarshalAs(UnmanagedType.Struct)] object pValue);
+        [DispId(5)]
+        void Connected([In] int nWindowHandle, [In] int nMsg, [In] int nSlotType, [In, MarshalAs(UnmanagedType.BStr)] string bstrServer);
+        [DispId(6)]
+        void Disconnected([In] int nWindowHandle, [In] int nMsg, [In] int nSlotType, [In, MarshalAs(UnmanagedType.BStr)] string bstrServer);
+        [DispId(7)]
+        void Synchronized([In] int nWindowHandle, [In] int nMsg);
+        [DispId(8)]
+        void Format([In] int nWindowHandle, [In] int nMsg, [In, MarshalAs(UnmanagedType.Struct)] object pTable);
+        [DispId(9)]
+        void Update([In] int nWindowHandle, [In] int nMsg, [In, MarshalAs(UnmanagedType.Struct)] object pTable);
+        [DispId(10)]
+        void Error([In] int nWindowHandle, [In] int nMsg, [In] int nStatus, [In, MarshalAs(UnmanagedType.BStr)] string bstrMessage);
+        [DispId(11)]
+        void TableOpened([In] int nWindowHandle, [In] int nMsg, [In] int nTableID);
+        [DispId(12)]
+        void TableClosed([In] int nWindowHandle, [In] int nMsg, [In] int nTableID);
+        [DispId(13)]
+        void TablePropertyChanged([In] int nWindowHandle, [In] int nMsg, [In] int nTableID, [In, MarshalAs(UnmanagedType.BStr)] string bstrProperty, [In, MarshalAs(UnmanagedType.Struct)] object pValue);
+        [DispId(14)]
+        void TableFormat([In] int nWindowHandle, [In] int nMsg, [In] int nTableID, [In, MarshalAs(UnmanagedType.Struct)] object pFields, [In, MarshalAs(UnmanagedType.Struct)] object pTable);
+        [DispId(15)]
+        void ClearTable([In] int nWindowHandle, [In] int nMsg, [In] int nTableID);
+        [DispId(16)]
+        void AddRow([In] int nWindowHandle, [In] int nMsg, [In] int nTableID, [In] int nPosition, [In, MarshalAs(UnmanagedType.Struct)] object pRow);
+        [DispId(17)]
+        void UpdateRow([In] int nWindowHandle, [In] int nMsg, [In] int nTableID, [In] int nPosition, [In, MarshalAs(UnmanagedType.Struct)] object pRow);
+        [DispId(18)]
+        void DeleteRow([In] int nWindowHandle, [In] int nMsg, [In] int nTableID, [In] int nPosition);
+        [DispId(19)]
+        void ReplBegin([In] int nWindowHandle, [In] int nMsg, [In] int nTableID);
+        [DispId(20)]
+        void ReplEnd([In] int nWindowHandle, [In] int nMsg, [In] int nTableID);
+        [DispId(21)]
+        void TableError([In] int nWindowHandle, [In] int nMsg, [In] int nTableID, [In] int nStatus, [In, MarshalAs(UnmanagedType.BStr)] string bstrMessage);
+    }
+
+    public delegate void _ISlotFaceEvents_PingEventHandler(int nWindowHandle, int nMsg);
+    public delegate void _ISlotFaceEvents_OpenedEventHandler(int nWindowHandle, int nMsg);
+    public delegate void _ISlotFaceEvents_ClosedEventHandler(int nWindowHandle, int nMsg);
+    public delegate void _ISlotFaceEvents_PropertyChangedEventHandler(int nWindowHandle, int nMsg, string bstrProperty, object pValue);
+    public delegate void _ISlotFaceEvents_ConnectedEventHandler(int nWindowHandle, int nMsg, int nSlotType, string bstrServer);
+    public delegate void _ISlotFaceEvents_DisconnectedEventHandler(int nWindowHandle, int nMsg, int nSlotType, string bstrServer);
+    public delegate void _ISlotFaceEvents_SynchronizedEventHandler(int nWindowHandle, int nMsg);
+    public delegate void _ISlotFaceEvents_FormatEventHandler(int nWindowHandle, int nMsg, object pTable);
+    public delegate void _ISlotFaceEvents_UpdateEventHandler(int nWindowHandle, int nMsg, object pTable);
+    public delegate void _ISlotFaceEvents_ErrorEventHandler(int nWindowHandle, int nMsg, int nStatus, string bstrMessage);
+    public delegate void _ISlotFaceEvents_TableOpenedEventHandler(int nWindowHandle, int nMsg, int nTableID);
+    public delegate void _ISlotFaceEvents_TableClosedEventHandler(int nWindowHandle, int nMsg, int nTableID);
+    public delegate void _ISlotFaceEvents_TablePropertyChangedEventHandler(int nWindowHandle, int nMsg, int nTableID, string bstrProperty, object pValue);
+    public delegate void _ISlotFaceEvents_TableFormatEventHandler(int nWindowHandle, int nMsg, int nTableID, object pFields, object pTable);
+    public delegate void _ISlotFaceEvents_ClearTableEventHandler(int nWindowHandle, int nMsg, int nTableID);
+    public delegate void _ISlotFaceEvents_AddRowEventHandler(int nWindowHandle, int nMsg, int nTableID, int nPosition, object pRow);
+    public delegate void _ISlotFaceEvents_UpdateRowEventHandler(int nWindowHandle, int nMsg, int nTableID, int nPosition, object pRow);
+    public delegate void _ISlotFaceEvents_DeleteRowEventHandler(int nWindowHandle, int nMsg, int nTableID, int nPosition);
+    public delegate void _ISlotFaceEvents_ReplBeginEventHandler(int nWindowHandle, int nMsg, int nTableID);
+    public delegate void _ISlotFaceEvents_ReplEndEventHandler(int nWindowHandle, int nMsg, int nTableID);
+    public delegate void _ISlotFaceEvents_TableErrorEventHandler(int nWindowHandle, int nMsg, int nTableID, int nStatus, string bstrMessage);
+
+    /// <summary>
+    /// The .NET event side of _ISlotFaceEvents: one add_ and remove_ pair per event, as
+    /// _ISlotFaceEvents_EventProvider implements them.
+    /// </summary>
+    [ComEventInterface(typeof(_ISlotFaceEvents), typeof(_ISlotFaceEvents_EventProvider))]
+    public interface _ISlotFaceEvents_Event
+    {
+        void add_Ping(_ISlotFaceEvents_PingEventHandler eventHandler);
+        void remove_Ping(_ISlotFaceEvents_PingEventHandler eventHandler);
+        void add_Opened(_ISlotFaceEvents_OpenedEventHandler eventHandler);
+        void remove_Opened(_ISlotFaceEvents_OpenedEventHandler eventHandler);
+        void add_Closed(_ISlotFaceEvents_ClosedEventHandler eventHandler);
+        void remove_Closed(_ISlotFaceEvents_ClosedEventHandler eventHandler);
+        void add_PropertyChanged(_ISlotFaceEvents_PropertyChangedEventHandler eventHandler);
+        void remove_PropertyChanged(_ISlotFaceEvents_PropertyChangedEventHandler eventHandler);
+        void add_Connected(_ISlotFaceEvents_ConnectedEventHandler eventHandler);
+        void remove_Connected(_ISlotFaceEvents_ConnectedEventHandler eventHandler);
+        void add_Disconnected(_ISlotFaceEvents_DisconnectedEventHandler eventHandler);
+        void remove_Disconnected(_ISlotFaceEvents_DisconnectedEventHandler eventHandler);
+        void add_Synchronized(_ISlotFaceEvents_SynchronizedEventHandler eventHandler);
+        void remove_Synchronized(_ISlotFaceEvents_SynchronizedEventHandler eventHandler);
+        void add_Format(_ISlotFaceEvents_FormatEventHandler eventHandler);
+        void remove_Format(_ISlotFaceEvents_FormatEventHandler eventHandler);
+        void add_Update(_ISlotFaceEvents_UpdateEventHandler eventHandler);
+        void remove_Update(_ISlotFaceEvents_UpdateEventHandler eventHandler);
+        void add_Error(_ISlotFaceEvents_ErrorEventHandler eventHandler);
+        void remove_Error(_ISlotFaceEvents_ErrorEventHandler eventHandler);
+        void add_TableOpened(_ISlotFaceEvents_TableOpenedEventHandler eventHandler);
+        void remove_TableOpened(_ISlotFaceEvents_TableOpenedEventHandler eventHandler);
+        void add_TableClosed(_ISlotFaceEvents_TableClosedEventHandler eventHandler);
+        void remove_TableClosed(_ISlotFaceEvents_TableClosedEventHandler eventHandler);
+        void add_TablePropertyChanged(_ISlotFaceEvents_TablePropertyChangedEventHandler eventHandler);
+        void remove_TablePropertyChanged(_ISlotFaceEvents_TablePropertyChangedEventHandler eventHandler);
+        void add_TableFormat(_ISlotFaceEvents_TableFormatEventHandler eventHandler);
+        void remove_TableFormat(_ISlotFaceEvents_TableFormatEventHandler eventHandler);
+        void add_ClearTable(_ISlotFaceEvents_ClearTableEventHandler eventHandler);
+        void remove_ClearTable(_ISlotFaceEvents_ClearTableEventHandler eventHandler);
+        void add_AddRow(_ISlotFaceEvents_AddRowEventHandler eventHandler);
+        void remove_AddRow(_ISlotFaceEvents_AddRowEventHandler eventHandler);
+        void add_UpdateRow(_ISlotFaceEvents_UpdateRowEventHandler eventHandler);
+        void remove_UpdateRow(_ISlotFaceEvents_UpdateRowEventHandler eventHandler);
+        void add_DeleteRow(_ISlotFaceEvents_DeleteRowEventHandler eventHandler);
+        void remove_DeleteRow(_ISlotFaceEvents_DeleteRowEventHandler eventHandler);
+        void add_ReplBegin(_ISlotFaceEvents_ReplBeginEventHandler eventHandler);
+        void remove_ReplBegin(_ISlotFaceEvents_ReplBeginEventHandler eventHandler);
+        void add_ReplEnd(_ISlotFaceEvents_ReplEndEventHandler eventHandler);
+        void remove_ReplEnd(_ISlotFaceEvents_ReplEndEventHandler eventHandler);
+        void add_TableError(_ISlotFaceEvents_TableErrorEventHandler eventHandler);
+        void remove_TableError(_ISlotFaceEvents_TableErrorEventHandler eventHandler);
     }
 }

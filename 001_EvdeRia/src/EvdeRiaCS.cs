@@ -235,4 +235,48 @@ namespace EvdeRia
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(100)]
 		public virtual extern int Load();
 	}
+	/// <summary>
+	/// Coclass interfaces: each carries the Guid of its class's default interface, and [CoClass]
+	/// lets a caller write new SlotBox(), new SfxOrder() and so on to create the class.
+	/// </summary>
+	[ComImport, Guid("3DF4BC57-E55A-4DB8-BE24-4F7927759B48"), CoClass(typeof(SlotBoxClass))]
+	public interface SlotBox : ISlotBox, _ISlotBoxEvents_Event
+	{
+	}
+	[ComImport, Guid("80486C96-8EE3-447F-8B60-2B2E58408019"), CoClass(typeof(SfxClientClass))]
+	public interface SfxClient : ISfxClient
+	{
+	}
+	[ComImport, Guid("0AA4BF34-CECF-4792-8C9D-AA66912E6559"), CoClass(typeof(SfxBoardClass))]
+	public interface SfxBoard : ISfxBoard
+	{
+	}
+	[ComImport, Guid("FFC99B14-ACDD-41C8-8F9B-C2FFEC2B6CAD"), CoClass(typeof(SfxFirmClass))]
+	public interface SfxFirm : ISfxFirm
+	{
+	}
+	[ComImport, Guid("788D6D28-1F88-41A5-9DC1-9CDB2BC6BB98"), CoClass(typeof(SfxIndexClass))]
+	public interface SfxIndex : ISfxIndex
+	{
+	}
+	[ComImport, Guid("79CFB064-9712-400F-93DF-A8C4292A410B"), CoClass(typeof(SfxMessageClass))]
+	public interface SfxMessage : ISfxMessage
+	{
+	}
+	[ComImport, Guid("8334A662-C483-45A2-8F00-FF126C9AC6F8"), CoClass(typeof(SfxNewsClass))]
+	public interface SfxNews : ISfxNews
+	{
+	}
+	[ComImport, Guid("9E34081D-23CE-4041-B74B-C5943993A01F"), CoClass(typeof(SfxOrderClass))]
+	public interface SfxOrder : ISfxOrder
+	{
+	}
+	[ComImport, Guid("3FF334F0-8E4F-49FC-A047-DB862115EC25"), CoClass(typeof(SfxPositionsClass))]
+	public interface SfxPositions : ISfxPositions
+	{
+	}
+	[ComImport, Guid("E9B9BB10-A8EC-439E-A072-9DDF03DCECA0"), CoClass(typeof(SfxSecurityClass))]
+	public interface SfxSecurity : ISfxSecurity
+	{
+	}
 }

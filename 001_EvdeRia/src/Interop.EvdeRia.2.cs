@@ -1070,6 +1070,91 @@ namespace EvdeRia
     }
 
     /// <summary>
+    /// Outgoing interface of a slot, with the IID that _ISlotEvents_EventProvider.Init looks up.
+    /// The component calls its methods on every advised sink through IDispatch; the DispIds
+    /// number them from 1 in the order of the sink helper's methods.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("11E5E23E-BB9E-4BE7-8341-69DDF6D9F103"), System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch), System.Runtime.InteropServices.TypeLibType((short) 0x1010)]
+    public interface _ISlotEvents
+    {
+        [System.Runtime.InteropServices.DispId(1)]
+        void Ping([System.Runtime.InteropServices.In] int a);
+        [System.Runtime.InteropServices.DispId(2)]
+        void Opened([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In] int b);
+        [System.Runtime.InteropServices.DispId(3)]
+        void Closed([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In] int b);
+        [System.Runtime.InteropServices.DispId(4)]
+        void PropertyChanged([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string b, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object c);
+        [System.Runtime.InteropServices.DispId(5)]
+        void Connected([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In] int b);
+        [System.Runtime.InteropServices.DispId(6)]
+        void Disconnected([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In] int b);
+        [System.Runtime.InteropServices.DispId(7)]
+        void Synchronized([System.Runtime.InteropServices.In] int a);
+        [System.Runtime.InteropServices.DispId(8)]
+        void Format([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In] int b, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object c);
+        [System.Runtime.InteropServices.DispId(9)]
+        void Update([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object b);
+        [System.Runtime.InteropServices.DispId(10)]
+        void Error([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In] int b, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string c);
+        [System.Runtime.InteropServices.DispId(11)]
+        void Requested([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In] double b);
+        [System.Runtime.InteropServices.DispId(12)]
+        void Replied([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In] double b);
+        [System.Runtime.InteropServices.DispId(13)]
+        void Parsed([System.Runtime.InteropServices.In] int a, [System.Runtime.InteropServices.In] double b);
+    }
+
+    public delegate void _ISlotEvents_PingEventHandler(int a);
+    public delegate void _ISlotEvents_OpenedEventHandler(int a, int b);
+    public delegate void _ISlotEvents_ClosedEventHandler(int a, int b);
+    public delegate void _ISlotEvents_PropertyChangedEventHandler(int a, string b, object c);
+    public delegate void _ISlotEvents_ConnectedEventHandler(int a, int b);
+    public delegate void _ISlotEvents_DisconnectedEventHandler(int a, int b);
+    public delegate void _ISlotEvents_SynchronizedEventHandler(int a);
+    public delegate void _ISlotEvents_FormatEventHandler(int a, int b, object c);
+    public delegate void _ISlotEvents_UpdateEventHandler(int a, object b);
+    public delegate void _ISlotEvents_ErrorEventHandler(int a, int b, string c);
+    public delegate void _ISlotEvents_RequestedEventHandler(int a, double b);
+    public delegate void _ISlotEvents_RepliedEventHandler(int a, double b);
+    public delegate void _ISlotEvents_ParsedEventHandler(int a, double b);
+
+    /// <summary>
+    /// The .NET event side of _ISlotEvents: one add_ and remove_ pair per event, as
+    /// _ISlotEvents_EventProvider implements them.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterface(typeof(_ISlotEvents), typeof(_ISlotEvents_EventProvider))]
+    public interface _ISlotEvents_Event
+    {
+        void add_Ping(_ISlotEvents_PingEventHandler handler);
+        void remove_Ping(_ISlotEvents_PingEventHandler handler);
+        void add_Opened(_ISlotEvents_OpenedEventHandler handler);
+        void remove_Opened(_ISlotEvents_OpenedEventHandler handler);
+        void add_Closed(_ISlotEvents_ClosedEventHandler handler);
+        void remove_Closed(_ISlotEvents_ClosedEventHandler handler);
+        void add_PropertyChanged(_ISlotEvents_PropertyChangedEventHandler handler);
+        void remove_PropertyChanged(_ISlotEvents_PropertyChangedEventHandler handler);
+        void add_Connected(_ISlotEvents_ConnectedEventHandler handler);
+        void remove_Connected(_ISlotEvents_ConnectedEventHandler handler);
+        void add_Disconnected(_ISlotEvents_DisconnectedEventHandler handler);
+        void remove_Disconnected(_ISlotEvents_DisconnectedEventHandler handler);
+        void add_Synchronized(_ISlotEvents_SynchronizedEventHandler handler);
+        void remove_Synchronized(_ISlotEvents_SynchronizedEventHandler handler);
+        void add_Format(_ISlotEvents_FormatEventHandler handler);
+        void remove_Format(_ISlotEvents_FormatEventHandler handler);
+        void add_Update(_ISlotEvents_UpdateEventHandler handler);
+        void remove_Update(_ISlotEvents_UpdateEventHandler handler);
+        void add_Error(_ISlotEvents_ErrorEventHandler handler);
+        void remove_Error(_ISlotEvents_ErrorEventHandler handler);
+        void add_Requested(_ISlotEvents_RequestedEventHandler handler);
+        void remove_Requested(_ISlotEvents_RequestedEventHandler handler);
+        void add_Replied(_ISlotEvents_RepliedEventHandler handler);
+        void remove_Replied(_ISlotEvents_RepliedEventHandler handler);
+        void add_Parsed(_ISlotEvents_ParsedEventHandler handler);
+        void remove_Parsed(_ISlotEvents_ParsedEventHandler handler);
+    }
+
+    /// <summary>
     /// COM import of the board interface. The Guid must equal the interface id registered by the
     /// COM library, and member order and DispIds must stay as declared to match it.
     /// </summary>
@@ -1178,5 +1263,80 @@ namespace EvdeRia
         int Reply([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
         [System.Runtime.InteropServices.DispId(0x67), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int Delete([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+    }
+
+    /// <summary>
+    /// COM import of the news interface. Add and Change return the news number through pNewsNo.
+    /// The files hold no IID for it, so its Guid is a new one.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.TypeLibType((short) 0x10c0), System.Runtime.InteropServices.Guid("8334A662-C483-45A2-8F00-FF126C9AC6F8")]
+    public interface ISfxNews
+    {
+        [System.Runtime.InteropServices.DispId(100), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Load();
+        [System.Runtime.InteropServices.DispId(0x65), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Add(out int pNewsNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x66), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Change(out int pNewsNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x67), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Delete([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+    }
+
+    /// <summary>
+    /// COM import of the order interface. Add and Change return the order number through
+    /// pOrderNo. The files hold no IID for it, so its Guid is a new one.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.TypeLibType((short) 0x10c0), System.Runtime.InteropServices.Guid("9E34081D-23CE-4041-B74B-C5943993A01F")]
+    public interface ISfxOrder
+    {
+        [System.Runtime.InteropServices.DispId(100), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Load();
+        [System.Runtime.InteropServices.DispId(0x65), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Add(out int pOrderNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x66), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Change(out int pOrderNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x67), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Delete([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x68), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Activate([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x69), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int MoveOrders([System.Runtime.InteropServices.In] int Mode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int OrderNo1, [System.Runtime.InteropServices.In] double Price1, [System.Runtime.InteropServices.In] int Amount1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string ExtRef1, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int OrderNo2, [System.Runtime.InteropServices.In] double Price2, [System.Runtime.InteropServices.In] int Amount2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string ExtRef2, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+    }
+
+    /// <summary>
+    /// COM import of the positions interface. The files hold no IID for it, so its Guid is a new
+    /// one.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.TypeLibType((short) 0x10c0), System.Runtime.InteropServices.Guid("3FF334F0-8E4F-49FC-A047-DB862115EC25")]
+    public interface ISfxPositions
+    {
+        [System.Runtime.InteropServices.DispId(100), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Load();
+        [System.Runtime.InteropServices.DispId(0x65), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Add([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x66), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Change([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x67), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Delete([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+    }
+
+    /// <summary>
+    /// COM import of the security interface. GetBoard returns a VARIANT, like ISfxClient.GetFirm.
+    /// The files hold no IID for it, so its Guid is a new one.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.TypeLibType((short) 0x10c0), System.Runtime.InteropServices.Guid("E9B9BB10-A8EC-439E-A072-9DDF03DCECA0")]
+    public interface ISfxSecurity
+    {
+        [System.Runtime.InteropServices.DispId(100), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Load();
+        [System.Runtime.InteropServices.DispId(0x65), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Add([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x66), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Change([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x67), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int Delete([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.Out] out string pResultMsg);
+        [System.Runtime.InteropServices.DispId(0x68), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        object GetBoard();
     }
 }

@@ -1140,4 +1140,85 @@ namespace EvdeRia {
 			this.m_ParsedDelegate = null;
         }
     }
+
+    /// <summary>
+    /// Outgoing interface of the slot tables, with the IID that _ISlotTableEvents_EventProvider.Init
+    /// looks up. The component calls its methods on every advised sink through IDispatch; the
+    /// DispIds number them from 1 in the order of the sink helper's methods.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImport()]
+    [global::System.Runtime.InteropServices.Guid("F4C81732-13BA-407F-AD7A-8E8C9EB7603B")]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [global::System.Runtime.InteropServices.TypeLibType((global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable))]
+    public interface _ISlotTableEvents {
+
+        [global::System.Runtime.InteropServices.DispId(1)]
+        void Ping([global::System.Runtime.InteropServices.In()] int a, [global::System.Runtime.InteropServices.In()] int b);
+
+        [global::System.Runtime.InteropServices.DispId(2)]
+        void Opened([global::System.Runtime.InteropServices.In()] int a);
+
+        [global::System.Runtime.InteropServices.DispId(3)]
+        void Closed([global::System.Runtime.InteropServices.In()] int a);
+
+        [global::System.Runtime.InteropServices.DispId(4)]
+        void PropertyChanged([global::System.Runtime.InteropServices.In()] int a, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object c);
+
+        [global::System.Runtime.InteropServices.DispId(5)]
+        void Format([global::System.Runtime.InteropServices.In()] int a, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object c);
+
+        [global::System.Runtime.InteropServices.DispId(6)]
+        void Clear([global::System.Runtime.InteropServices.In()] int a);
+
+        [global::System.Runtime.InteropServices.DispId(7)]
+        void AddRow([global::System.Runtime.InteropServices.In()] int a, [global::System.Runtime.InteropServices.In()] int b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object c);
+
+        [global::System.Runtime.InteropServices.DispId(8)]
+        void UpdateRow([global::System.Runtime.InteropServices.In()] int a, [global::System.Runtime.InteropServices.In()] int b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object c);
+
+        [global::System.Runtime.InteropServices.DispId(9)]
+        void DeleteRow([global::System.Runtime.InteropServices.In()] int a, [global::System.Runtime.InteropServices.In()] int b);
+
+        [global::System.Runtime.InteropServices.DispId(10)]
+        void ReplBegin([global::System.Runtime.InteropServices.In()] int a);
+
+        [global::System.Runtime.InteropServices.DispId(11)]
+        void ReplEnd([global::System.Runtime.InteropServices.In()] int a);
+
+        [global::System.Runtime.InteropServices.DispId(12)]
+        void Error([global::System.Runtime.InteropServices.In()] int a, [global::System.Runtime.InteropServices.In()] int b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c);
+    }
+
+    public delegate void _ISlotTableEvents_PingEventHandler(int a, int b);
+    public delegate void _ISlotTableEvents_OpenedEventHandler(int a);
+    public delegate void _ISlotTableEvents_ClosedEventHandler(int a);
+    public delegate void _ISlotTableEvents_PropertyChangedEventHandler(int a, string b, object c);
+    public delegate void _ISlotTableEvents_FormatEventHandler(int a, object b, object c);
+    public delegate void _ISlotTableEvents_ClearEventHandler(int a);
+    public delegate void _ISlotTableEvents_AddRowEventHandler(int a, int b, object c);
+    public delegate void _ISlotTableEvents_UpdateRowEventHandler(int a, int b, object c);
+    public delegate void _ISlotTableEvents_DeleteRowEventHandler(int a, int b);
+    public delegate void _ISlotTableEvents_ReplBeginEventHandler(int a);
+    public delegate void _ISlotTableEvents_ReplEndEventHandler(int a);
+    public delegate void _ISlotTableEvents_ErrorEventHandler(int a, int b, string c);
+
+    /// <summary>
+    /// The .NET event side of _ISlotTableEvents: C# events, as _ISlotTableEvents_EventProvider
+    /// implements them.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(EvdeRia._ISlotTableEvents), typeof(EvdeRia._ISlotTableEvents_EventProvider))]
+    public interface _ISlotTableEvents_Event {
+        event EvdeRia._ISlotTableEvents_PingEventHandler Ping;
+        event EvdeRia._ISlotTableEvents_OpenedEventHandler Opened;
+        event EvdeRia._ISlotTableEvents_ClosedEventHandler Closed;
+        event EvdeRia._ISlotTableEvents_PropertyChangedEventHandler PropertyChanged;
+        event EvdeRia._ISlotTableEvents_FormatEventHandler Format;
+        event EvdeRia._ISlotTableEvents_ClearEventHandler Clear;
+        event EvdeRia._ISlotTableEvents_AddRowEventHandler AddRow;
+        event EvdeRia._ISlotTableEvents_UpdateRowEventHandler UpdateRow;
+        event EvdeRia._ISlotTableEvents_DeleteRowEventHandler DeleteRow;
+        event EvdeRia._ISlotTableEvents_ReplBeginEventHandler ReplBegin;
+        event EvdeRia._ISlotTableEvents_ReplEndEventHandler ReplEnd;
+        event EvdeRia._ISlotTableEvents_ErrorEventHandler Error;
+    }
 }

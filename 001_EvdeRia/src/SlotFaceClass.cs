@@ -458,6 +458,147 @@ namespace EvdeRia
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(999)]
         public virtual extern void QuitApp();
+        
+        /// <summary>
+        /// The add_ and remove_ pairs of _ISlotFaceEvents_Event. On the runtime-callable wrapper
+        /// the runtime routes them to an _ISlotFaceEvents_EventProvider over this object.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Ping(_ISlotFaceEvents_PingEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Ping(_ISlotFaceEvents_PingEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Opened(_ISlotFaceEvents_OpenedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Opened(_ISlotFaceEvents_OpenedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Closed(_ISlotFaceEvents_ClosedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Closed(_ISlotFaceEvents_ClosedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_PropertyChanged(_ISlotFaceEvents_PropertyChangedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_PropertyChanged(_ISlotFaceEvents_PropertyChangedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Connected(_ISlotFaceEvents_ConnectedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Connected(_ISlotFaceEvents_ConnectedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Disconnected(_ISlotFaceEvents_DisconnectedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Disconnected(_ISlotFaceEvents_DisconnectedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Synchronized(_ISlotFaceEvents_SynchronizedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Synchronized(_ISlotFaceEvents_SynchronizedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Format(_ISlotFaceEvents_FormatEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Format(_ISlotFaceEvents_FormatEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Update(_ISlotFaceEvents_UpdateEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Update(_ISlotFaceEvents_UpdateEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Error(_ISlotFaceEvents_ErrorEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Error(_ISlotFaceEvents_ErrorEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_TableOpened(_ISlotFaceEvents_TableOpenedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_TableOpened(_ISlotFaceEvents_TableOpenedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_TableClosed(_ISlotFaceEvents_TableClosedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_TableClosed(_ISlotFaceEvents_TableClosedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_TablePropertyChanged(_ISlotFaceEvents_TablePropertyChangedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_TablePropertyChanged(_ISlotFaceEvents_TablePropertyChangedEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_TableFormat(_ISlotFaceEvents_TableFormatEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_TableFormat(_ISlotFaceEvents_TableFormatEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_ClearTable(_ISlotFaceEvents_ClearTableEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ClearTable(_ISlotFaceEvents_ClearTableEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_AddRow(_ISlotFaceEvents_AddRowEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AddRow(_ISlotFaceEvents_AddRowEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_UpdateRow(_ISlotFaceEvents_UpdateRowEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_UpdateRow(_ISlotFaceEvents_UpdateRowEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_DeleteRow(_ISlotFaceEvents_DeleteRowEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DeleteRow(_ISlotFaceEvents_DeleteRowEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_ReplBegin(_ISlotFaceEvents_ReplBeginEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ReplBegin(_ISlotFaceEvents_ReplBeginEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_ReplEnd(_ISlotFaceEvents_ReplEndEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ReplEnd(_ISlotFaceEvents_ReplEndEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_TableError(_ISlotFaceEvents_TableErrorEventHandler eventHandler);
+        
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_TableError(_ISlotFaceEvents_TableErrorEventHandler eventHandler);
+    }
+
+    /// <summary>
+    /// The coclass interface of SlotFaceClass: it carries the Guid of ISlotFace, the default
+    /// interface, and [CoClass] lets a caller write new SlotFace().
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("E2D954DD-91F8-42F5-BF59-7E14E9C62FBC")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(SlotFaceClass))]
+    public interface SlotFace : ISlotFace, _ISlotFaceEvents_Event
+    {
     }
 }
 #pragma warning restore 1591
