@@ -24,6 +24,9 @@ internal static class Program
             Console.WriteLine("{0,-12} bid {1,14:0.######} ask {2,14:0.######}", method.GetType().Name,
                 method.Method(synthetic, 10, 1, BidAsk.Bid), method.Method(synthetic, 10, 1, BidAsk.Ask));
         }
+
+        Console.WriteLine();
+        ElnoRioExample.Run();
     }
 
     private static KeyValuePair<double, long> Level(double price, long volume)

@@ -155,6 +155,13 @@ namespace ElnoRio
         /// </summary>
         internal Impl impl;
 
+        public Connection()
+        {
+            impl = new Impl(this);
+            tickHandler = new DefaultTickHandler(this);
+            orderHandler = new DefaultOrderHandler(this);
+        }
+
         /// <summary>
         /// The delegate is copied to a local first, so a handler removed between the null check and
         /// the call cannot leave a null to invoke. The other raise_ methods follow the same
@@ -1060,6 +1067,13 @@ namespace ElnoRio
         private Order.Duration duration;
         private Order.Action action;
 
+        public unsafe zfOrder(cq* o, zfAccount a, zfProduct p)
+        {
+            order = o;
+            account = a;
+            product = p;
+        }
+
         unsafe void finish()
         {
             cq* order = this.order;
@@ -1229,6 +1243,11 @@ namespace ElnoRio
         {
             get { return this.ts; }
         }
+
+        public override unsafe String Message
+        {
+            get { return Module1.aob(&this.report->message); }
+        }
     }
 
     #endregion
@@ -1238,6 +1257,10 @@ namespace ElnoRio
     internal class zfAlertEventArgs : AlertEventArgs
     {
         private AlertType typ;
+        public zfAlertEventArgs(AlertType t)
+        {
+            this.typ = t;
+        }
         public override AlertType Type
         {
             get { return this.typ; }
