@@ -30,7 +30,7 @@ namespace DalviDex.TradeBase
         /// </summary>
         public double Bid
         {
-            get { return _bids.Count > 0 ? _bids[0].Key : 0d; }
+            get { return GetBasisPrice(_bids, 0, 0); }
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace DalviDex.TradeBase
         /// </summary>
         public double Ask
         {
-            get { return _asks.Count > 0 ? _asks[0].Key : 0d; }
+            get { return GetBasisPrice(_asks, 0, 0); }
         }
 
         /// <summary>
