@@ -12,7 +12,7 @@ namespace ComStubs
     public sealed class ConnectionPointContainer : IConnectionPointContainer
     {
         // CONNECT_E_NOCONNECTION, the HRESULT of a lookup for an interface the source doesn't raise.
-        private const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
+        internal const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
         private readonly Dictionary<Guid, ConnectionPoint> points = new Dictionary<Guid, ConnectionPoint>();
 
         /// <summary>One connection point for each outgoing interface, keyed by its Guid.</summary>
@@ -56,9 +56,9 @@ namespace ComStubs
 
         public void Unadvise(int dwCookie)
         {
-            // CONNECT_E_NOCONNECTION as well: the cookie names no advised sink.
+            // The cookie names no advised sink.
             if (!sinks.Remove(dwCookie))
-                throw new COMException("No sink with cookie " + dwCookie, unchecked((int)0x80040200));
+                throw new COMException("No sink with cookie " + dwCookie, ConnectionPointContainer.CONNECT_E_NOCONNECTION);
         }
 
         public void GetConnectionInterface(out Guid pIID)
