@@ -26,7 +26,9 @@ namespace ElnoRioTests
         public void Session_signs_on_keeps_options_and_signs_off()
         {
             var alerts = new List<AlertType>();
-            using (Connection cxn = new Connection())
+            int ticks = 0;
+            Connection cxn = new Connection();
+            using (cxn)
             {
                 cxn.AlertEvent += (s, e) => alerts.Add(e.Type);
                 Assert.Equal(new[] { "Sim", "Live" }, cxn.ListEnvironments());
@@ -42,7 +44,17 @@ namespace ElnoRioTests
                 Assert.False(cxn.IsConnected());
                 Assert.Empty(cxn.ListAccounts());
                 Assert.Equal(new List<AlertType> { AlertType.LoggedIn, AlertType.LoggedOut }, alerts);
+
+                // Disposed while signed on, the connection signs off; disposed again, it does nothing.
+                cxn.Login("demo", "demo123", "Sim");
+                cxn.TickEvent += (s, e) => ticks++;
+                cxn.Subscribe(cxn.GetProduct("FGBL", "EUREX"));
             }
+            Assert.False(cxn.IsConnected());
+            feed("FGBL", "EUREX", TickType.Trade, 130.6, 1, T0);
+            Assert.Equal(0, ticks);
+            cxn.Dispose();
+            Assert.Equal(new List<AlertType> { AlertType.LoggedIn, AlertType.LoggedOut, AlertType.LoggedIn, AlertType.LoggedOut }, alerts);
         }
 
         [Fact]

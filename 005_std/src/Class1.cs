@@ -622,6 +622,10 @@ namespace ElnoRio
 
         void finish()
         {
+            if (impl.IsConnected())
+            {
+                impl.Logout();
+            }
         }
 
         void cleanup()
