@@ -96,6 +96,11 @@ namespace EvdeRiaTests
             container.Raise<_ISlotEvents>(s => s.Connected(2, 1));
             Assert.Single(requests);
             Assert.Equal(new object[] { 2, 1 }, Assert.Single(connects));
+
+            // Dispose with a handler still added unadvises its sink.
+            ((IDisposable)events).Dispose();
+            container.Raise<_ISlotEvents>(s => s.Connected(2, 2));
+            Assert.Single(connects);
         }
     }
 }

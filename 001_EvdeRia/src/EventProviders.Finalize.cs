@@ -78,4 +78,28 @@ namespace EvdeRia
             }
         }
     }
+
+    internal sealed partial class _ISlotEvents_EventProvider
+    {
+        ~_ISlotEvents_EventProvider()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_ISlotEvents_SinkHelper obj in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(obj.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+    }
 }

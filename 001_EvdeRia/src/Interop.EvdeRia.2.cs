@@ -6,7 +6,7 @@ namespace EvdeRia
     /// share one connection point. The connection point is fetched on the first add and released
     /// when the last helper is removed.
     /// </summary>
-    internal sealed class _ISlotEvents_EventProvider : _ISlotEvents_Event, System.IDisposable
+    internal sealed partial class _ISlotEvents_EventProvider : _ISlotEvents_Event, System.IDisposable
     {
         /// <summary>
         /// Set once by the constructor and never cleared. Init asks it for the connection point
@@ -1060,11 +1060,12 @@ namespace EvdeRia
         }
 
         /// <summary>
-        /// Only suppresses finalization. Helpers still in the list stay advised, and the connection
-        /// point is not released here.
+        /// Runs the Finalize cleanup now, which unadvises the helpers still in the list and releases
+        /// the connection point; SuppressFinalize then stops the GC from running it a second time.
         /// </summary>
         public void Dispose()
         {
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -1266,11 +1266,36 @@ namespace StClientLib
 
 
 		/// <summary>
-		/// Only suppresses finalization. Sinks stay advised until each handler is removed through
-		/// its remove accessor.
+		/// Unadvises every sink still in the list and releases the connection point. The cleanup
+		/// catches every exception, since one that escapes the finalizer thread ends the process.
+		/// </summary>
+		~_IStClient_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_IStClient_SinkHelper obj in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(obj.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
+		/// <summary>
+		/// Runs the Finalize cleanup now; SuppressFinalize then stops the GC from running it again.
 		/// </summary>
 		public void Dispose()
 		{
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}

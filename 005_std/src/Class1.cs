@@ -199,17 +199,17 @@ namespace ElnoRio
         
         internal void OnAlertEvent(AlertEventArgs e)
         {
-            if (AlertEvent != null) { AlertEvent(this, e); }
+            AlertEvent?.Invoke(this, e);
         }
         
         internal void OnAccountEvent(AccountEventArgs e)
         {
-            if (AccountEvent != null) { AccountEvent(this, e); }
+            AccountEvent?.Invoke(this, e);
         }
 
         internal void OnPositionEvent(PositionEventArgs e)
         {
-            if (PositionEvent != null) { PositionEvent(this, e); }
+            PositionEvent?.Invoke(this, e);
         }
 
         /// <summary>
