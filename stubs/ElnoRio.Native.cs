@@ -1,5 +1,5 @@
 // Stand-in for the native half of the ElnoRio wrapper: the records of the native client library,
-// as unmanaged structs, and Module1, the native functions that Class1.cs calls on them. Records
+// as unmanaged structs, and Module1, the native functions that Wrapper.cs calls on them. Records
 // live in unmanaged memory (Marshal.AllocHGlobal); the server's own strings, products, positions,
 // orders and reports stay for the life of the process, and aou and aov free the copies that the
 // wrapper owns. The client library and its server are in ElnoRio.NativeClient.cs.
