@@ -81,23 +81,21 @@ namespace DalviDex.HedgeMethods
         /// <returns>Цена в синтетическом инструменте</returns>
         private static double LinearHedgeAsk(SynteticSecurity security, long kontraktov, int zapas)
         {
+            // One leg returns its unweighted ask.
+            if (security.Items.Count == 1)
             {
-                // One leg returns its unweighted ask.
-                if (security.Items.Count == 1)
-                {
-                    return security.Items[0].Stakan.GetBasisAskPrice((long)(kontraktov * security.Items[0].Koef), zapas);
-                }
-                var price = 0d;
-                int i;
-                for (i = 0; i < security.Items.Count - 1; i++)
-                {
-                    price += security.Items[i].Stakan.GetBasisAskPrice((long)(kontraktov * security.Items[i].Koef), zapas) * security.Items[i].Koef;
-                }
-                // The last leg is taken at its bid, opposite to the others, so the ask side stays
-                // at or above the bid side only if the books are not crossed.
-                price -= security.Items[i].Stakan.GetBasisBidPrice((long)(kontraktov * security.Items[i].Koef), zapas) * security.Items[i].Koef;
-                return price;
+                return security.Items[0].Stakan.GetBasisAskPrice((long)(kontraktov * security.Items[0].Koef), zapas);
             }
+            var price = 0d;
+            int i;
+            for (i = 0; i < security.Items.Count - 1; i++)
+            {
+                price += security.Items[i].Stakan.GetBasisAskPrice((long)(kontraktov * security.Items[i].Koef), zapas) * security.Items[i].Koef;
+            }
+            // The last leg is taken at its bid, opposite to the others, so the ask side stays
+            // at or above the bid side only if the books are not crossed.
+            price -= security.Items[i].Stakan.GetBasisBidPrice((long)(kontraktov * security.Items[i].Koef), zapas) * security.Items[i].Koef;
+            return price;
         }
 
 
