@@ -52,131 +52,131 @@ namespace StClientLib
 
 		}
 
-		public void Disconnected(string Details)
+		public void Disconnected(string reason)
 		{
 			if (m_DisconnectedDelegate != null)
 			{
-				m_DisconnectedDelegate(Details);
+				m_DisconnectedDelegate(reason);
 				return ;
 			}
 
 		}
 
-		public void UpdateQuote(string Symbols, System.DateTime Time, double TotalVolume, double Open, double High, double Low, double Close, double Bid, double Ask, double AskSize, double BidSize, double Last, double LastVolume, double LastBid, double LastAsk, double LastShort, double OptionVolatility, double OpenInterest, double OptionTheoretical, double OptionDelta, int QuoteFlags)
+		public void UpdateQuote(string symbol, System.DateTime datetime, double open, double high, double low, double close, double last, double volume, double size, double bid, double ask, double bidsize, double asksize, double open_int, double go_buy, double go_sell, double go_base, double go_base_backed, double high_limit, double low_limit, int trading_status)
 		{
 			if (m_UpdateQuoteDelegate != null)
 			{
-				m_UpdateQuoteDelegate(Symbols, Time, TotalVolume, Open, High, Low, Close, Bid, Ask, AskSize, BidSize, Last, LastVolume, LastBid, LastAsk, LastShort, OptionVolatility, OpenInterest, OptionTheoretical, OptionDelta, QuoteFlags);
+				m_UpdateQuoteDelegate(symbol, datetime, open, high, low, close, last, volume, size, bid, ask, bidsize, asksize, open_int, go_buy, go_sell, go_base, go_base_backed, high_limit, low_limit, trading_status);
 				return ;
 			}
 
 		}
 
-		public void UpdateBidAsk(string Symbols, int Bids, int Asks, double BidUpdated, double Bid, double AskUpdated, double Ask)
+		public void UpdateBidAsk(string symbol, int row, int nrows, double bid, double bidsize, double ask, double asksize)
 		{
 			if (m_UpdateBidAskDelegate != null)
 			{
-				m_UpdateBidAskDelegate(Symbols, Bids, Asks, BidUpdated, Bid, AskUpdated, Ask);
+				m_UpdateBidAskDelegate(symbol, row, nrows, bid, bidsize, ask, asksize);
 				return ;
 			}
 
 		}
 
-		public void AddTick(string Symbols, System.DateTime Time, double Price, double Volume, string Bid_Ask)
+		public void AddTick(string symbol, System.DateTime datetime, double price, double volume, string tradeno)
 		{
 			if (m_AddTickDelegate != null)
 			{
-				m_AddTickDelegate(Symbols, Time, Price, Volume, Bid_Ask);
+				m_AddTickDelegate(symbol, datetime, price, volume, tradeno);
 				return ;
 			}
 
 		}
 
-		public void AddBar(string Symbols, StBarInterval Interval, System.DateTime Time, double Open, double High, double Low, double Close, double Volume)
+		public void AddBar(string symbol, StBarInterval interval, System.DateTime datetime, double open, double high, double low, double close, double volume)
 		{
 			if (m_AddBarDelegate != null)
 			{
-				m_AddBarDelegate(Symbols, Interval, Time, Open, High, Low, Close, Volume);
+				m_AddBarDelegate(symbol, interval, datetime, open, high, low, close, volume);
 				return ;
 			}
 
 		}
 
-		public void SetPortfolio(string Portfolio, double Cash, double MarketValue, double RealizedPL, double UnRealizedPL)
+		public void SetPortfolio(string portfolio, double cash, double leverage, double comission, double saldo)
 		{
 			if (m_SetPortfolioDelegate != null)
 			{
-				m_SetPortfolioDelegate(Portfolio, Cash, MarketValue, RealizedPL, UnRealizedPL);
+				m_SetPortfolioDelegate(portfolio, cash, leverage, comission, saldo);
 				return ;
 			}
 
 		}
 
-		public void AddTrade(string Portfolio, string Symbols, string Route, double Volume, double Price, System.DateTime Time, string ID)
+		public void AddTrade(string portfolio, string symbol, string orderid, double price, double amount, System.DateTime datetime, string tradeno)
 		{
 			if (m_AddTradeDelegate != null)
 			{
-				m_AddTradeDelegate(Portfolio, Symbols, Route, Volume, Price, Time, ID);
+				m_AddTradeDelegate(portfolio, symbol, orderid, price, amount, datetime, tradeno);
 				return ;
 			}
 
 		}
 
-		public void UpdateOrder(string ID, string Portfolio, StOrder_State State, StOrder_Action Action, StOrder_Type Type, StOrder_Validity Validity, double Volume1, double Volume2, double Price1, double Price2, System.DateTime Expiration, string Text, string WMClose, int Flags)
+		public void UpdateOrder(string portfolio, string symbol, StOrder_State state, StOrder_Action action, StOrder_Type type, StOrder_Validity validity, double price, double amount, double stop, double filled, System.DateTime datetime, string orderid, string orderno, int status_mask)
 		{
 			if (m_UpdateOrderDelegate != null)
 			{
-				m_UpdateOrderDelegate(ID, Portfolio, State, Action, Type, Validity, Volume1, Volume2, Price1, Price2, Expiration, Text, WMClose, Flags);
+				m_UpdateOrderDelegate(portfolio, symbol, state, action, type, validity, price, amount, stop, filled, datetime, orderid, orderno, status_mask);
 				return ;
 			}
 
 		}
 
-		public void UpdatePosition(string Symbol, string Portfolio, double Volume, double Price, double RealizedPL)
+		public void UpdatePosition(string portfolio, string symbol, double avprice, double amount, double planned)
 		{
 			if (m_UpdatePositionDelegate != null)
 			{
-				m_UpdatePositionDelegate(Symbol, Portfolio, Volume, Price, RealizedPL);
+				m_UpdatePositionDelegate(portfolio, symbol, avprice, amount, planned);
 				return ;
 			}
 
 		}
 
-		public void AddSymbol(int Id, int ContractId, string Symbol, string Currency, string Exchange, string Name, int Decimals, int Type, double Volatility30, double Volatility260, string Sector, string Industry, System.DateTime Expiration, double Strike)
+		public void AddSymbol(int row, int nrows, string symbol, string short_name, string long_name, string type, int decimals, int lot_size, double punkt, double step, string sec_ext_id, string sec_exch_name, System.DateTime expiry_date, double days_before_expiry)
 		{
 			if (m_AddSymbolDelegate != null)
 			{
-				m_AddSymbolDelegate(Id, ContractId, Symbol, Currency, Exchange, Name, Decimals, Type, Volatility30, Volatility260, Sector, Industry, Expiration, Strike);
+				m_AddSymbolDelegate(row, nrows, symbol, short_name, long_name, type, decimals, lot_size, punkt, step, sec_ext_id, sec_exch_name, expiry_date, days_before_expiry);
 				return ;
 			}
 
 		}
 
-		public void OrderSucceeded(int Tag, string ID)
+		public void OrderSucceeded(int cookie, string system_order_id)
 		{
 			if (m_OrderSucceededDelegate != null)
 			{
-				m_OrderSucceededDelegate(Tag, ID);
+				m_OrderSucceededDelegate(cookie, system_order_id);
 				return ;
 			}
 
 		}
 
-		public void OrderFailed(int Tag, string ID, string Error)
+		public void OrderFailed(int cookie, string system_order_id, string reason)
 		{
 			if (m_OrderFailedDelegate != null)
 			{
-				m_OrderFailedDelegate(Tag, ID, Error);
+				m_OrderFailedDelegate(cookie, system_order_id, reason);
 				return ;
 			}
 
 		}
 
-		public void AddPortfolio(int Id, int AgentId, string Name, string Description)
+		public void AddPortfolio(int row, int nrows, string portfolioName, string portfolioExch)
 		{
 			if (m_AddPortfolioDelegate != null)
 			{
-				m_AddPortfolioDelegate(Id, AgentId, Name, Description);
+				m_AddPortfolioDelegate(row, nrows, portfolioName, portfolioExch);
 				return ;
 			}
 
@@ -244,7 +244,7 @@ namespace StClientLib
 			// If the component has no connection point for this IID, this throws before
 			// m_ConnectionPoint is set, so the next add runs Init again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref IID_IStClient, out pICP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pICP;
+			m_ConnectionPoint = pICP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
