@@ -945,7 +945,7 @@ namespace EvdeRia {
                     96,
                     59});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tempEventId, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             // The list is created only after the connection point has been obtained, which keeps
             // both fields null or non-null together.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -38,7 +38,7 @@ namespace EvdeRia
             // If the container does not expose this event interface, FindConnectionPoint fails.
             // m_ConnectionPoint then stays null, and the add that triggered Init cannot advise.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_ISlotEvents, out tmp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmp;
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

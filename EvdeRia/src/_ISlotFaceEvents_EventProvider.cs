@@ -35,7 +35,7 @@ namespace EvdeRia
             System.Guid eventsGuid = new System.Guid(new byte[]{ 248, 145, 226, 52, 114, 72, 52, 67, 148, 165, 248, 139, 4, 214, 23, 123 });
 
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
 
             // The list is created only after the lookup succeeds, so a failed lookup never leaves
             // a list without a connection point.

@@ -64,7 +64,7 @@ internal sealed partial class IP2ConnectionEvent_EventProvider: IP2ConnectionEve
         System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
         System.Guid tmpGuid = (new System.Guid(0x4EF00151, 0x3499, 0x46D3, 0xBC, 0x33, 0x9A, 0x17, 0x63, 0x82, 0x7D, 0x89));
         m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-        m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+        m_ConnectionPoint = tempConnectionPoint;
         // A fresh list on every Init, because the previous list was nulled together with the
         // connection point.
         m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -280,7 +280,7 @@ internal sealed partial class IP2DataStreamEvents_EventProvider: IP2DataStreamEv
         System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
         System.Guid tmpGuid = (new System.Guid(0x7F23A734, 0x2F90, 0x4DC6, 0x90, 0x07, 0xE5, 0xDC, 0x27, 0xFD, 0xC6, 0x13));
         m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-        m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+        m_ConnectionPoint = tempConnectionPoint;
         m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
