@@ -83,7 +83,7 @@ namespace elnorio
         // The indexes of the user's accounts; none while signed off.
         internal Int32[] account_list() { return user == null ? new Int32[0] : user.accounts.ToArray(); }
 
-        internal std.al* account_name(Int32 i) { return server.accounts[i].name; }
+        internal std.basic_string* account_name(Int32 i) { return server.accounts[i].name; }
 
         // Exchange name to ID.
         internal Dictionary<String, Int32> exchanges() { return server.exchanges; }
@@ -95,7 +95,7 @@ namespace elnorio
             return d == null ? -1 : d.rec->productID;
         }
 
-        // A copy of a product's record that the caller owns (aou frees it), or null.
+        // A copy of a product's record that the caller owns (product_delete frees it), or null.
         internal product_t* product(Int32 id)
         {
             server.prod d;
@@ -113,7 +113,7 @@ namespace elnorio
         internal void unsubscribe_account(Int32 i) { accounts.Remove(i); }
 
         // A new order, pending until it is sent.
-        internal cq* prepare(Int32 account, Int32 product, Order.Type type, Order.Action action, Order.Duration duration,
+        internal shared_ptr* prepare(Int32 account, Int32 product, Order.Type type, Order.Action action, Order.Duration duration,
             Int32 quantity, Double price, Double trigger, String zenTag, String tag)
         {
             order_t* o = (order_t*)Marshal.AllocHGlobal(sizeof(order_t));
@@ -124,10 +124,10 @@ namespace elnorio
             return hold(o);
         }
 
-        // A pointer to the order for the caller to own (aov frees it).
-        internal static cq* hold(order_t* o)
+        // A pointer to the order for the caller to own (shared_ptr_delete frees it).
+        internal static shared_ptr* hold(order_t* o)
         {
-            cq* h = (cq*)Marshal.AllocHGlobal(sizeof(cq));
+            shared_ptr* h = (shared_ptr*)Marshal.AllocHGlobal(sizeof(shared_ptr));
             h->_Ptr = o;
             return h;
         }
@@ -165,7 +165,7 @@ namespace elnorio
 
         internal sealed class acct
         {
-            internal std.al* name;
+            internal std.basic_string* name;
             internal Double cash;
             internal readonly Dictionary<Int32, IntPtr> positions = new Dictionary<Int32, IntPtr>();
         }
@@ -201,14 +201,14 @@ namespace elnorio
                     {
                         case "env": envs.Add(f[1]); break;
                         case "account":
-                            std.al* n = (std.al*)Marshal.AllocHGlobal(sizeof(std.al));
+                            std.basic_string* n = (std.basic_string*)Marshal.AllocHGlobal(sizeof(std.basic_string));
                             *n = text(f[1]);
                             accounts.Add(new acct { name = n, cash = num(f[2]) });
                             break;
                         case "user":
                             user u = users[f[1]] = new user { pass = f[2] };
                             for (Int32 i = 3; i < f.Length; i++)
-                                u.accounts.Add(accounts.FindIndex(a => Module1.aob(a.name) == f[i]));
+                                u.accounts.Add(accounts.FindIndex(a => Module1.marshal_as(a.name) == f[i]));
                             break;
                         case "exchange": exchanges[f[2]] = Int32.Parse(f[1]); break;
                         case "product":
@@ -230,9 +230,9 @@ namespace elnorio
 
         private static Double num(String s) { return Double.Parse(s, CultureInfo.InvariantCulture); }
 
-        internal static std.al text(String s)
+        internal static std.basic_string text(String s)
         {
-            std.al a;
+            std.basic_string a;
             a._Ptr = (sbyte*)Marshal.StringToHGlobalAnsi(s);
             return a;
         }
@@ -243,7 +243,7 @@ namespace elnorio
         internal static prod find(String symbol, Int32 exchange)
         {
             foreach (prod d in products.Values)
-                if (d.rec->exchangeID == exchange && Module1.aob(&d.rec->symbol) == symbol) return d;
+                if (d.rec->exchangeID == exchange && Module1.marshal_as(&d.rec->symbol) == symbol) return d;
             return null;
         }
 
@@ -361,7 +361,7 @@ namespace elnorio
             }
             position_t* p = (position_t*)pp;
             Int32 q = o->action == (Int32)Order.Action.Buy ? o->open : -o->open;
-            Double avg = Module1.bvm(p);
+            Double avg = Module1.position_avgPrice(p);
             Int32 close = p->nopen * q < 0 ? Math.Sign(q) * Math.Min(Math.Abs(q), Math.Abs(p->nopen)) : 0;
             p->closedPL -= close * (d.last - avg) * d.rec->pointValue;
             p->openCost = avg * (p->nopen + close) + (q - close) * d.last;

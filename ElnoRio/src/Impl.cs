@@ -154,7 +154,7 @@ namespace ElnoRio
         {
             zfAccount a = (args.Account ?? account) as zfAccount;
             zfProduct p = args.Product as zfProduct;
-            cq* h = client.prepare(a == null ? -1 : (Int32)a.ID, p == null ? -1 : (Int32)p.ID, args.Type, args.Action,
+            shared_ptr* h = client.prepare(a == null ? -1 : (Int32)a.ID, p == null ? -1 : (Int32)p.ID, args.Type, args.Action,
                 args.Duration, args.Quantity, Decimal.ToDouble(args.Price), Decimal.ToDouble(args.TriggerPrice), args.ZenTag, args.Tag);
             zfOrder o = new zfOrder(h, a, p);
             orders[o.ID] = o;
@@ -246,11 +246,11 @@ namespace ElnoRio
         /// </summary>
         public void on_report(report_t* r)
         {
-            order_t* n = Module1.aro(&r->order);
+            order_t* n = Module1.shared_ptr_get(&r->order);
             zfOrder o;
-            if (!orders.TryGetValue(Module1.bun(n), out o))
+            if (!orders.TryGetValue(Module1.order_id(n), out o))
             {
-                o = orders[Module1.bun(n)] = new zfOrder(client.hold(n), LookupAccount(n->account), LookupProduct(n->product));
+                o = orders[Module1.order_id(n)] = new zfOrder(client.hold(n), LookupAccount(n->account), LookupProduct(n->product));
             }
             zfOrderEventArgs e = new zfOrderEventArgs(r, o, (Order.EventType)r->type);
             IOrderHandler h = connection.orderHandler;

@@ -17,7 +17,7 @@ namespace std
         [SpecialName]
         public static unsafe void _LefCopy(uncent* a, uncent* c)
         {
-            Module1.anw(a, c);
+            Module1.uncent_copy(a, c);
         }
     }
 }
@@ -686,7 +686,7 @@ namespace ElnoRio
         {
             this.prod = p;
             // The symbol is copied to a managed string once here and never re-read.
-            cSymbol   = Module1.aob((std.al*)prod);
+            cSymbol   = Module1.marshal_as((std.basic_string*)prod);
             cExchange = x;
         }
 
@@ -738,7 +738,7 @@ namespace ElnoRio
                     throw new System.Exception("No specs for product");
                 }
                 // Currency is always returned upper-cased.
-                return Module1.aob((std.al*)&prod->currency).ToUpper();
+                return Module1.marshal_as(&prod->currency).ToUpper();
             }
         }
 
@@ -789,9 +789,8 @@ namespace ElnoRio
 
         unsafe void finish()
         {
-            elnorio.product.product_t* prod = this.prod;
-            if (prod != null)
-                Module1.aou(prod, 1u);
+            if (this.prod != null)
+                Module1.product_delete(this.prod, 1u);
         }
 
         /// <summary>
@@ -904,7 +903,7 @@ namespace ElnoRio
             // double-to-Decimal conversion in this file.
             openPL = new Decimal(e->openPL);
             closedPL = new Decimal(e->closedPL);
-            avgFillPrice = new Decimal(Module1.bvm(e));
+            avgFillPrice = new Decimal(Module1.position_avgPrice(e));
         }
     }
 
@@ -945,10 +944,10 @@ namespace ElnoRio
         private Decimal balance;
         private Decimal margin;
 
-        public unsafe zfAccount(Int32 i_, std.al* n_)
+        public unsafe zfAccount(Int32 i_, std.basic_string* n_)
         {
             idx = i_;
-            name = Module1.aob(n_);
+            name = Module1.marshal_as(n_);
         }
 
         public String Name
@@ -1004,8 +1003,7 @@ namespace ElnoRio
 
         internal unsafe zfPosition Update(elnorio.account.position_t* e, zfProduct prod)
         {
-            zfPosition p = null;
-            p = this.LookupPosition(prod);
+            zfPosition p = this.LookupPosition(prod);
             p.Update(e);
             return p;
         }
@@ -1065,13 +1063,13 @@ namespace ElnoRio
 
     internal sealed unsafe class zfOrder : IOrder, IDisposable
     {
-        internal unsafe cq* order;
+        internal unsafe shared_ptr* order;
         private zfAccount account;
         private zfProduct product;
         private Order.Duration duration;
         private Order.Action action;
 
-        public unsafe zfOrder(cq* o, zfAccount a, zfProduct p)
+        public unsafe zfOrder(shared_ptr* o, zfAccount a, zfProduct p)
         {
             order = o;
             account = a;
@@ -1080,9 +1078,8 @@ namespace ElnoRio
 
         unsafe void finish()
         {
-            cq* order = this.order;
-            if (order != null)
-                Module1.aov(order, 1u);
+            if (this.order != null)
+                Module1.shared_ptr_delete(this.order, 1u);
         }
 
         /// <summary>
@@ -1092,22 +1089,22 @@ namespace ElnoRio
         /// </summary>
         public unsafe UInt32 ID
         {
-            get { return Module1.bun(Module1.aro(this.order)); }
+            get { return Module1.order_id(Module1.shared_ptr_get(this.order)); }
         }
 
         public unsafe Order.Status Status
         {
-            get { return (Order.Status)Module1.buo(Module1.aro(this.order)); }
+            get { return (Order.Status)Module1.order_status(Module1.shared_ptr_get(this.order)); }
         }
 
         public unsafe Order.Reason Reason
         {
-            get { return (Order.Reason)Module1.bup(Module1.aro(this.order)); }
+            get { return (Order.Reason)Module1.order_reason(Module1.shared_ptr_get(this.order)); }
         }
 
         public unsafe String Message
         {
-            get { return Module1.aob(Module1.buq(Module1.aro(this.order))); }
+            get { return Module1.marshal_as(Module1.order_message(Module1.shared_ptr_get(this.order))); }
         }
 
         public IAccount Account
@@ -1122,12 +1119,12 @@ namespace ElnoRio
 
         public unsafe Order.Action Action
         {
-            get { return (Order.Action)Module1.but(Module1.aro(this.order)); }
+            get { return (Order.Action)Module1.order_action(Module1.shared_ptr_get(this.order)); }
         }
 
         public unsafe Order.Duration Duration
         {
-            get { return (Order.Duration)Module1.buu(Module1.aro(this.order)); }
+            get { return (Order.Duration)Module1.order_duration(Module1.shared_ptr_get(this.order)); }
         }
 
         /// <summary>
@@ -1136,59 +1133,59 @@ namespace ElnoRio
         /// </summary>
         public unsafe Int32 Quantity
         {
-            get { return Module1.bux(Module1.aro(this.order)); }
-            set { Module1.bve(Module1.aro(this.order), value); }
+            get { return Module1.order_quantity(Module1.shared_ptr_get(this.order)); }
+            set { Module1.order_set_quantity(Module1.shared_ptr_get(this.order), value); }
         }
 
         public unsafe Decimal Price
         {
             // Price and TriggerPrice are write-only here. The Decimal is narrowed to double for
             // the native order, so digits beyond double precision are not kept.
-            set { Module1.bvf(Module1.aro(this.order), Decimal.ToDouble(value)); }
+            set { Module1.order_set_price(Module1.shared_ptr_get(this.order), Decimal.ToDouble(value)); }
         }
 
         public unsafe Decimal TriggerPrice
         {
-            set { Module1.bvg(Module1.aro(this.order), Decimal.ToDouble(value)); }
+            set { Module1.order_set_trigger(Module1.shared_ptr_get(this.order), Decimal.ToDouble(value)); }
         }
 
         public unsafe Int32 QuantityOpen
         {
-            get { return Module1.aop(Module1.aro(this.order)); }
+            get { return Module1.order_open(Module1.shared_ptr_get(this.order)); }
         }
 
         public unsafe Int32 QuantityFilled
         {
-            get { return Module1.aoq(Module1.aro(this.order)); }
+            get { return Module1.order_filled(Module1.shared_ptr_get(this.order)); }
         }
         public unsafe Int32 QuantityCanceled
         {
-            get { return Module1.aor(Module1.aro(this.order)); }
+            get { return Module1.order_canceled(Module1.shared_ptr_get(this.order)); }
         }
 
         public unsafe Decimal FillPrice
         {
-            get { return new Decimal(Module1.bvd(Module1.aro(this.order))); }
+            get { return new Decimal(Module1.order_fillPrice(Module1.shared_ptr_get(this.order))); }
         }
 
         public unsafe String ZenTag
         {
-            get { return Module1.aob(Module1.buv(Module1.aro(this.order))); }
+            get { return Module1.marshal_as(Module1.order_zenTag(Module1.shared_ptr_get(this.order))); }
         }
 
         public unsafe String Tag
         {
-            get { return Module1.aob(Module1.buw(Module1.aro(this.order))); }
+            get { return Module1.marshal_as(Module1.order_tag(Module1.shared_ptr_get(this.order))); }
         }
 
         public unsafe void Send()
         {
-            Module1.bvh(Module1.aro(this.order));
+            Module1.order_send(Module1.shared_ptr_get(this.order));
         }
 
         public unsafe void Update()
         {
-            Module1.bvi(Module1.aro(this.order));
+            Module1.order_update(Module1.shared_ptr_get(this.order));
         }
 
         /// <summary>
@@ -1230,7 +1227,7 @@ namespace ElnoRio
             // 10. For example, timeStamp 2 and timeStampUsec 250000 give the epoch plus 20,000,000
             // + 2,500,000 ticks, which is 2.25 s after it. The result has
             // DateTimeKind.Unspecified.
-            ts = new DateTime(new DateTime(1970, 1, 1).Ticks + ((Int64)r->timeStamp) * 10000000L + (UInt32)(r->timeStampUsec * 10));
+            ts = new DateTime(new DateTime(1970, 1, 1).Ticks + r->timeStamp * 10000000L + (UInt32)(r->timeStampUsec * 10));
         }
 
         public override Order.EventType Type
@@ -1250,7 +1247,7 @@ namespace ElnoRio
 
         public override unsafe String Message
         {
-            get { return Module1.aob(&this.report->message); }
+            get { return Module1.marshal_as(&this.report->message); }
         }
     }
 
@@ -1295,7 +1292,7 @@ namespace ElnoRio
             tsse = t->tsse;
             usec = t->tsusec;
             // The native flag bits are kept as UInt32 and cast to TickFlags only when read.
-            flags = (UInt32)t->flags;
+            flags = t->flags;
             // A zero seconds field means the tick carries no time. TimeStamp is then DateTime(0),
             // which equals DateTime.MinValue, and callers can test for that. Otherwise the same
             // conversion applies: tsse 1 and usec 5 give the epoch plus 10,000,050 ticks.
