@@ -2,8 +2,8 @@ using System;
 using ElnoRio;
 
 /// <summary>
-/// Part 005: signs on to the stand-in of the ElnoRio server, subscribes ES, feeds two trades as the
-/// exchange, buys 2 at the market and prints the events that arrive.
+/// Signs on to the stand-in of the ElnoRio server, subscribes ES, feeds two trades as the exchange,
+/// buys 2 at the market and prints the events that arrive.
 /// </summary>
 internal static class ElnoRioExample
 {
